@@ -500,9 +500,10 @@ namespace Salva_schermo
 				// with a backslash. For example, folder "C:\\x" and Number 3 give
 				// "C:\\x\\Dorteren-Foto-N°3.jpg". An existing file with that name is overwritten.
 				PictureBox1.Image.Save(folder + filename, System.Drawing.Imaging.ImageFormat.Jpeg);
+				return true;
 			}
-			// Always returns false, whether or not an image was written.
-			return default;
+			// Returns false when the clipboard held no picture, so nothing was written.
+			return false;
 		}
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
