@@ -489,12 +489,14 @@ namespace Salva_schermo
 		public bool SaveScreen(string filename)
 		{
 			// Reads whatever the clipboard holds at this moment. If no bitmap is present, nothing
-			// is saved and no error is raised, yet the caller still advances Number and shows its
+			// is saved and false is returned, so the caller neither advances Number nor shows its
 			// success message.
 			IDataObject iData = Clipboard.GetDataObject();
 			if ((iData.GetDataPresent(typeof(Bitmap))) == true)
 			{
 				Bitmap image = (Bitmap)(iData.GetData(typeof(Bitmap)));
+				// The previous capture is released before the new one takes its place.
+				PictureBox1.Image?.Dispose();
 				PictureBox1.Image = image;
 				// The path is folder plus filename with no separator added, so filename must begin
 				// with a backslash. For example, folder "C:\\x" and Number 3 give
@@ -520,13 +522,16 @@ namespace Salva_schermo
 			// before SaveScreen reads it. It blocks the UI thread, so the form does not respond
 			// during that second.
 			System.Threading.Thread.Sleep(1000);
-			// Number starts at 0 and is advanced only after the save, so the first file is
+			// Number starts at 0 and is advanced only after a successful save, so the first file is
 			// ...N°0.jpg. Because numbering restarts at 0 every time the form is created, files
 			// from an earlier run in the same folder are overwritten.
-			SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
-			Number = checked(Number + 1);
+			bool saved = SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
+			if (saved)
+			{
+				Number = checked(Number + 1);
+			}
 			Label1.Text = Conversions.ToString(ALFA);
-			Interaction.MsgBox("Salvataggio effettuato con successo !! " + folder.ToString(), MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder.ToString() : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
 		private void CatturaSchermoToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -535,10 +540,13 @@ namespace Salva_schermo
 			keybd_event(44, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
-			SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
-			Number = checked(Number + 1);
+			bool saved = SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
+			if (saved)
+			{
+				Number = checked(Number + 1);
+			}
 			Label1.Text = Conversions.ToString(ALFA);
-			Interaction.MsgBox("Salvataggio effettuato con successo !! " + folder.ToString(), MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder.ToString() : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
 		/// <summary>
@@ -578,8 +586,10 @@ namespace Salva_schermo
 			// so in repeat mode the window is blocked for most of the time and shots come roughly
 			// two seconds apart.
 			System.Threading.Thread.Sleep(1000);
-			SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
-			Number = checked(Number + 1);
+			if (SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg"))
+			{
+				Number = checked(Number + 1);
+			}
 			Label1.Text = Conversions.ToString(ALFA);
 			this.Visible = true;
 		}
@@ -598,8 +608,10 @@ namespace Salva_schermo
 			keybd_event(44, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
-			SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
-			Number = checked(Number + 1);
+			if (SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg"))
+			{
+				Number = checked(Number + 1);
+			}
 			Label1.Text = Conversions.ToString(ALFA);
 			this.Visible = true;
 		}

@@ -103,9 +103,12 @@ namespace Salva_schermo.Tests
 				form.Button1.PerformClick();
 				AssertScreenPhoto(0);
 				Assert.Equal("1", form.Label1.Text);
+				Image first = form.PictureBox1.Image;
 				form.CatturaSchermoToolStripMenuItem.PerformClick();
 				AssertScreenPhoto(1);
 				Assert.Equal("2", form.Label1.Text);
+				// The first capture was released when the second took its place.
+				Assert.Throws<ArgumentException>(() => first.Width);
 			}
 		}
 
