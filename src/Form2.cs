@@ -473,7 +473,7 @@ namespace Salva_schermo
 		private int ALFA;
 		public int Number;
 		private string folder;
-		private const short VK_SNAPSHOT = 44;
+		private const byte VK_SNAPSHOT = 44;
 		[DllImport("user32", EntryPoint = "keybd_event", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 		static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 	public Form2()
@@ -516,7 +516,7 @@ namespace Salva_schermo
 			// Simulates a press of the Print Screen key (VK_SNAPSHOT, 44) so that Windows places a
 			// bitmap of the screen on the clipboard; SaveScreen later reads the picture back from
 			// there.
-			keybd_event(44, 0, 0, 0);
+			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			// The one-second sleep gives the system time to put the capture on the clipboard
 			// before SaveScreen reads it. It blocks the UI thread, so the form does not respond
@@ -537,7 +537,7 @@ namespace Salva_schermo
 		private void CatturaSchermoToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
 			ALFA = checked(ALFA + 1);
-			keybd_event(44, 0, 0, 0);
+			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
 			bool saved = SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg");
@@ -580,7 +580,7 @@ namespace Salva_schermo
 		private void Timer1_Tick(object sender, EventArgs e)
 		{
 			ALFA = checked(ALFA + 1);
-			keybd_event(44, 0, 0, 0);
+			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			// Timer1 fires every 1000 ms and this handler itself sleeps 1000 ms on the UI thread,
 			// so in repeat mode the window is blocked for most of the time and shots come roughly
@@ -605,7 +605,7 @@ namespace Salva_schermo
 		private void CatturaSchermoARipetizioneToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			ALFA = checked(ALFA + 1);
-			keybd_event(44, 0, 0, 0);
+			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
 			if (SaveScreen("\\Dorteren-Foto-N°" + Conversions.ToString(Number) + ".jpg"))
