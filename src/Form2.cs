@@ -230,15 +230,14 @@ namespace Salva_schermo
 				// attaching it to the new one. This keeps exactly one subscription, so a
 				// reassigned control never fires its handler twice or keeps firing after it has
 				// been replaced.
-				EventHandler value_default = Button1_Click;
 				if (_Button1 != null)
 				{
-					_Button1.Click -= value_default;
+					_Button1.Click -= Button1_Click;
 				}
 				_Button1 = value;
 				if (_Button1 != null)
 				{
-					_Button1.Click += value_default;
+					_Button1.Click += Button1_Click;
 				}
 			}
 		}
@@ -277,15 +276,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = CatturaSchermoToolStripMenuItem_Click;
 				if (_CatturaSchermoToolStripMenuItem != null)
 				{
-					_CatturaSchermoToolStripMenuItem.Click -= value_default;
+					_CatturaSchermoToolStripMenuItem.Click -= CatturaSchermoToolStripMenuItem_Click;
 				}
 				_CatturaSchermoToolStripMenuItem = value;
 				if (_CatturaSchermoToolStripMenuItem != null)
 				{
-					_CatturaSchermoToolStripMenuItem.Click += value_default;
+					_CatturaSchermoToolStripMenuItem.Click += CatturaSchermoToolStripMenuItem_Click;
 				}
 			}
 		}
@@ -297,15 +295,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = AutoreToolStripMenuItem_Click;
 				if (_AutoreToolStripMenuItem != null)
 				{
-					_AutoreToolStripMenuItem.Click -= value_default;
+					_AutoreToolStripMenuItem.Click -= AutoreToolStripMenuItem_Click;
 				}
 				_AutoreToolStripMenuItem = value;
 				if (_AutoreToolStripMenuItem != null)
 				{
-					_AutoreToolStripMenuItem.Click += value_default;
+					_AutoreToolStripMenuItem.Click += AutoreToolStripMenuItem_Click;
 				}
 			}
 		}
@@ -317,15 +314,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = DonazioneToolStripMenuItem_Click;
 				if (_DonazioneToolStripMenuItem != null)
 				{
-					_DonazioneToolStripMenuItem.Click -= value_default;
+					_DonazioneToolStripMenuItem.Click -= DonazioneToolStripMenuItem_Click;
 				}
 				_DonazioneToolStripMenuItem = value;
 				if (_DonazioneToolStripMenuItem != null)
 				{
-					_DonazioneToolStripMenuItem.Click += value_default;
+					_DonazioneToolStripMenuItem.Click += DonazioneToolStripMenuItem_Click;
 				}
 			}
 		}
@@ -337,15 +333,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = Button2_Click;
 				if (_Button2 != null)
 				{
-					_Button2.Click -= value_default;
+					_Button2.Click -= Button2_Click;
 				}
 				_Button2 = value;
 				if (_Button2 != null)
 				{
-					_Button2.Click += value_default;
+					_Button2.Click += Button2_Click;
 				}
 			}
 		}
@@ -357,15 +352,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = Timer1_Tick;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick -= value_default;
+					_Timer1.Tick -= Timer1_Tick;
 				}
 				_Timer1 = value;
 				if (_Timer1 != null)
 				{
-					_Timer1.Tick += value_default;
+					_Timer1.Tick += Timer1_Tick;
 				}
 			}
 		}
@@ -386,15 +380,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = Button3_Click;
 				if (_Button3 != null)
 				{
-					_Button3.Click -= value_default;
+					_Button3.Click -= Button3_Click;
 				}
 				_Button3 = value;
 				if (_Button3 != null)
 				{
-					_Button3.Click += value_default;
+					_Button3.Click += Button3_Click;
 				}
 			}
 		}
@@ -415,15 +408,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = CatturaSchermoARipetizioneToolStripMenuItem_Click_1;
 				if (_CatturaSchermoARipetizioneToolStripMenuItem != null)
 				{
-					_CatturaSchermoARipetizioneToolStripMenuItem.Click -= value_default;
+					_CatturaSchermoARipetizioneToolStripMenuItem.Click -= CatturaSchermoARipetizioneToolStripMenuItem_Click_1;
 				}
 				_CatturaSchermoARipetizioneToolStripMenuItem = value;
 				if (_CatturaSchermoARipetizioneToolStripMenuItem != null)
 				{
-					_CatturaSchermoARipetizioneToolStripMenuItem.Click += value_default;
+					_CatturaSchermoARipetizioneToolStripMenuItem.Click += CatturaSchermoARipetizioneToolStripMenuItem_Click_1;
 				}
 			}
 		}
@@ -435,15 +427,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = StopCatturaToolStripMenuItem_Click_1;
 				if (_StopCatturaToolStripMenuItem != null)
 				{
-					_StopCatturaToolStripMenuItem.Click -= value_default;
+					_StopCatturaToolStripMenuItem.Click -= StopCatturaToolStripMenuItem_Click_1;
 				}
 				_StopCatturaToolStripMenuItem = value;
 				if (_StopCatturaToolStripMenuItem != null)
 				{
-					_StopCatturaToolStripMenuItem.Click += value_default;
+					_StopCatturaToolStripMenuItem.Click += StopCatturaToolStripMenuItem_Click_1;
 				}
 			}
 		}
@@ -455,15 +446,14 @@ namespace Salva_schermo
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			[DebuggerNonUserCode()]
 			set {
-				EventHandler value_default = EsciToolStripMenuItem_Click;
 				if (_EsciToolStripMenuItem != null)
 				{
-					_EsciToolStripMenuItem.Click -= value_default;
+					_EsciToolStripMenuItem.Click -= EsciToolStripMenuItem_Click;
 				}
 				_EsciToolStripMenuItem = value;
 				if (_EsciToolStripMenuItem != null)
 				{
-					_EsciToolStripMenuItem.Click += value_default;
+					_EsciToolStripMenuItem.Click += EsciToolStripMenuItem_Click;
 				}
 			}
 		}
@@ -476,7 +466,7 @@ namespace Salva_schermo
 		private const byte VK_SNAPSHOT = 44;
 		[DllImport("user32", EntryPoint = "keybd_event", ExactSpelling = true, CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
 		static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
-	public Form2()
+		public Form2()
 		{
 			ALFA = 0;
 			Number = 0;
@@ -492,9 +482,9 @@ namespace Salva_schermo
 			// is saved and false is returned, so the caller neither advances Number nor shows its
 			// success message.
 			IDataObject iData = Clipboard.GetDataObject();
-			if ((iData.GetDataPresent(typeof(Bitmap))) == true)
+			if (iData.GetDataPresent(typeof(Bitmap)))
 			{
-				Bitmap image = (Bitmap)(iData.GetData(typeof(Bitmap)));
+				Bitmap image = (Bitmap)iData.GetData(typeof(Bitmap));
 				// The previous capture is released before the new one takes its place.
 				PictureBox1.Image?.Dispose();
 				PictureBox1.Image = image;
@@ -531,7 +521,7 @@ namespace Salva_schermo
 				Number = checked(Number + 1);
 			}
 			Label1.Text = Conversions.ToString(ALFA);
-			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder.ToString() : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
 		private void CatturaSchermoToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -546,7 +536,7 @@ namespace Salva_schermo
 				Number = checked(Number + 1);
 			}
 			Label1.Text = Conversions.ToString(ALFA);
-			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder.ToString() : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
 		/// <summary>
