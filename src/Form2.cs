@@ -460,7 +460,7 @@ namespace Salva_schermo
 
 		private ToolStripMenuItem _EsciToolStripMenuItem;
 
-		private int ALFA;
+		private int attempts;
 		public int Number;
 		private string folder;
 		private const byte VK_SNAPSHOT = 44;
@@ -468,7 +468,7 @@ namespace Salva_schermo
 		static extern void keybd_event(byte bVk, byte bScan, int dwFlags, int dwExtraInfo);
 		public Form2()
 		{
-			ALFA = 0;
+			attempts = 0;
 			Number = 0;
 			// The folder is fixed once, at construction, from the current directory at that
 			// moment; later changes to the current directory do not move where files are saved.
@@ -499,10 +499,10 @@ namespace Salva_schermo
 		}
 		private void Button1_Click(object sender, System.EventArgs e)
 		{
-			// ALFA counts capture attempts and is the value shown in Label1. It starts at 0 and is
+			// attempts counts the captures tried and is the value shown in Label1. It starts at 0 and is
 			// raised before the capture, so the first shot displays 1 while its file is numbered
 			// 0. checked makes an overflow throw instead of wrapping.
-			ALFA = checked(ALFA + 1);
+			attempts = checked(attempts + 1);
 			// Simulates a press of the Print Screen key (VK_SNAPSHOT, 44) so that Windows places a
 			// bitmap of the screen on the clipboard; SaveScreen later reads the picture back from
 			// there.
@@ -520,13 +520,13 @@ namespace Salva_schermo
 			{
 				Number = checked(Number + 1);
 			}
-			Label1.Text = Conversions.ToString(ALFA);
+			Label1.Text = Conversions.ToString(attempts);
 			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
 		private void CatturaSchermoToolStripMenuItem_Click(object sender, System.EventArgs e)
 		{
-			ALFA = checked(ALFA + 1);
+			attempts = checked(attempts + 1);
 			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
@@ -535,7 +535,7 @@ namespace Salva_schermo
 			{
 				Number = checked(Number + 1);
 			}
-			Label1.Text = Conversions.ToString(ALFA);
+			Label1.Text = Conversions.ToString(attempts);
 			Interaction.MsgBox(saved ? "Salvataggio effettuato con successo !! " + folder : "Salvataggio non riuscito !! Negli appunti non c'è alcuna immagine.", MsgBoxStyle.OkOnly, null);
 			this.Visible = true;
 		}
@@ -569,7 +569,7 @@ namespace Salva_schermo
 		/// </summary>
 		private void Timer1_Tick(object sender, EventArgs e)
 		{
-			ALFA = checked(ALFA + 1);
+			attempts = checked(attempts + 1);
 			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			// Timer1 fires every 1000 ms and this handler itself sleeps 1000 ms on the UI thread,
@@ -580,7 +580,7 @@ namespace Salva_schermo
 			{
 				Number = checked(Number + 1);
 			}
-			Label1.Text = Conversions.ToString(ALFA);
+			Label1.Text = Conversions.ToString(attempts);
 			this.Visible = true;
 		}
 		private void Button3_Click(object sender, EventArgs e)
@@ -594,7 +594,7 @@ namespace Salva_schermo
 		/// </summary>
 		private void CatturaSchermoARipetizioneToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			ALFA = checked(ALFA + 1);
+			attempts = checked(attempts + 1);
 			keybd_event(VK_SNAPSHOT, 0, 0, 0);
 			this.Visible = true;
 			System.Threading.Thread.Sleep(1000);
@@ -602,7 +602,7 @@ namespace Salva_schermo
 			{
 				Number = checked(Number + 1);
 			}
-			Label1.Text = Conversions.ToString(ALFA);
+			Label1.Text = Conversions.ToString(attempts);
 			this.Visible = true;
 		}
 		/// <summary>
